@@ -11,6 +11,7 @@ namespace MilaRen.Controls
             // The property casts below throw InvalidCastException if HeaderCell is later replaced
             // by a cell of another type.
             DefaultHeaderCellType = typeof(DataGridViewTextFilterColumnHeaderCell);
+            HeaderCell = new DataGridViewTextFilterColumnHeaderCell();
         }
 
         [System.ComponentModel.Browsable(true)]

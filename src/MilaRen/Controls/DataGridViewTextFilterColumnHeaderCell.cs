@@ -98,6 +98,21 @@ namespace MilaRen.Controls
         private void HandleDataGridViewEvents()
         {
             this.DataGridView.Scroll += DataGridView_Scroll;
+            this.DataGridView.MouseDown += DataGridView_MouseDown;
+        }
+
+        /// <summary>
+        /// Mono's grid does not hand a mouse down on a column header on to the header cell, so the
+        /// cell takes it from the grid there.
+        /// </summary>
+        void DataGridView_MouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = this.DataGridView.HitTest(e.X, e.Y);
+            if (Type.GetType("Mono.Runtime") != null && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex == this.ColumnIndex)
+            {
+                Rectangle rect = this.DataGridView.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
+                OnMouseDown(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X - rect.X, e.Y - rect.Y, e));
+            }
         }
 
         /// <summary>
@@ -404,7 +419,7 @@ namespace MilaRen.Controls
 
             //nie trzeba usunac, bo filtr nie istnieje
             {
-                if (kolumnaJestFiltrowana == false) { return filtr; }
+                if (kolumnaJestFiltrowana == false || !filtr.Contains(aktualnyFiltrKolumny)) { return filtr; }
             }
 
             //istnieje juz w filtrze
