@@ -23,6 +23,11 @@ namespace PowerFinder
         {
             InitializeComponent();
             toolTip = new ToolTip();
+            menuItem = new MenuItem();
+            menuItem.Header = "Do koszyka";
+            menuItem.Click += doKoszyka_Click;
+            contextMenu = new ContextMenu();
+            contextMenu.Items.Add(menuItem);
             this.DataContext = Helper.turboBindingSource;
         }
 
