@@ -63,9 +63,12 @@ namespace PowerFinder
             SprawdzStany();
         }
 
+        /// <summary>
+        /// A filter makes the grid build its rows anew after this event, so the check waits until then.
+        /// </summary>
         private void turboBindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            SprawdzStany();
+            BeginInvoke(new MethodInvoker(SprawdzStany));
         }
 
         /// <summary>

@@ -59,6 +59,7 @@ namespace PowerFinder.Tests
             int indeks = Helper.turboBindingSource.Find("turbonoName", turbo);
             Helper.turboBindingSource.Position = indeks == 0 ? 1 : 0;
             Helper.turboBindingSource.Position = indeks;
+            Application.DoEvents();
             return Siatka.Rows[indeks];
         }
 
