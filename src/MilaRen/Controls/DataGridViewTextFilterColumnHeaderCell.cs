@@ -107,8 +107,9 @@ namespace MilaRen.Controls
         /// </summary>
         void DataGridView_MouseDown(object sender, MouseEventArgs e)
         {
+            if (Type.GetType("Mono.Runtime") == null) { return; }
             DataGridView.HitTestInfo hit = this.DataGridView.HitTest(e.X, e.Y);
-            if (Type.GetType("Mono.Runtime") != null && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex == this.ColumnIndex)
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex == this.ColumnIndex)
             {
                 Rectangle rect = this.DataGridView.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
                 OnMouseDown(new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X - rect.X, e.Y - rect.Y, e));
