@@ -22,8 +22,9 @@ namespace Shop
             Dictionary<string, string[]> stany = new Dictionary<string, string[]>();
             foreach (string linia in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stany.txt")))
             {
+                string[] pola = linia.Split(';');
                 if (linia.Length > 0 && !linia.StartsWith("#"))
-                    stany[linia.Split(';')[0]] = linia.Split(';');
+                    stany[pola[0]] = pola;
             }
             TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
             listener.Start();

@@ -67,8 +67,7 @@ namespace PowerFinder.Tests
             Assert.Equal(new[] { "Ford" }, Producenci());
             Assert.Equal("[fuelName] LIKE '%Д%' AND [producentName] LIKE '%Fo%'", Helper.turboBindingSource.Filter);
 
-            ToolStrip pasek = katalog.Okno.Controls.OfType<ToolStrip>().First(p => !(p is StatusStrip));
-            pasek.Items.Cast<ToolStripItem>().Single(i => i.Text == "Сбросить фильтр").PerformClick();
+            katalog.Pasek("Сбросить фильтр").PerformClick();
             Assert.Equal(6, katalog.Siatka.Rows.Count);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -49,6 +50,15 @@ namespace PowerFinder.Tests
         {
             Message m = Message.Create(Siatka.Handle, komunikat, IntPtr.Zero, (IntPtr)((y << 16) | x));
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Siatka, new object[] { m });
+        }
+
+        /// <summary>
+        /// The item of the main window's tool strip that shows this text, or null.
+        /// </summary>
+        public ToolStripItem Pasek(string tekst)
+        {
+            ToolStrip pasek = Okno.Controls.OfType<ToolStrip>().First(p => !(p is StatusStrip));
+            return pasek.Items.Cast<ToolStripItem>().SingleOrDefault(i => i.Text == tekst);
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace PowerFinder.Tests
             DataRow dodany = Helper.ds.Tables[0].Rows[przed];
             Assert.Equal("№ Турбокомп - 717858-5009S", dodany["Twr_Opis"]);
             Assert.Equal("2450.00", dodany["Twr_Wartosc"]);
-            ToolStrip pasek = katalog.Okno.Controls.OfType<ToolStrip>().First(p => !(p is StatusStrip));
-            Assert.Contains(pasek.Items.Cast<ToolStripItem>(), i => i.Text == "Корзина: " + (przed + 1));
+            Assert.NotNull(katalog.Pasek("Корзина: " + (przed + 1)));
 
             PrawyKlik(wiersz, "colZAMIENNIK");
             PrawyKlik(wiersz, "colPRODUCENT");
@@ -50,8 +49,7 @@ namespace PowerFinder.Tests
         [Fact]
         public void DanePokupatelaZapisujeTylkoPrzycisk()
         {
-            ToolStrip pasek = katalog.Okno.Controls.OfType<ToolStrip>().First(p => !(p is StatusStrip));
-            ToolStripItem dane = pasek.Items.Cast<ToolStripItem>().Single(i => i.Text == "Данные покупателя");
+            ToolStripItem dane = katalog.Pasek("Данные покупателя");
             string nazwa = "Turbo " + System.Guid.NewGuid();
 
             Katalog.GdyOtwarte("Данные покупателя", okno =>
