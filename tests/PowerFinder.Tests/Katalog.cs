@@ -21,7 +21,6 @@ namespace PowerFinder.Tests
         public readonly bool Zainicjowany;
         public readonly ClientForm Okno;
         public readonly DataGridView Siatka;
-        public readonly int PortSklepu;
 
         public Katalog()
         {
@@ -32,9 +31,9 @@ namespace PowerFinder.Tests
             Helper.OpiszKolumny();
             Helper.turboBindingSource.DataSource = Helper.programGlobalTable;
 
-            PortSklepu = WolnyPort();
-            new Thread(() => Shop.Sklep.Main(new[] { PortSklepu.ToString() })) { IsBackground = true }.Start();
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", PortSklepu);
+            int port = WolnyPort();
+            new Thread(() => Shop.Sklep.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
 
             Okno = new ClientForm();
             Zainicjowany = Okno.Inicjuj();
