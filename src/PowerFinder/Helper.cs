@@ -150,6 +150,7 @@ namespace PowerFinder
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
+                return zamiennikNumber;
             }
             // Jet returns Count(*) as a boxed 32-bit integer. It must be unboxed as int before
             // widening, because unboxing straight to long throws InvalidCastException.

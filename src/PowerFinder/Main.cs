@@ -107,13 +107,13 @@ namespace PowerFinder
         {
             int threadIndex = (int)threadContext;
             // ApiURI placeholders: {0} is the part number, {1} the column, {2} the signature. The
-            // signature covers the part number only.
-            _webClient.DownloadStringAsync(new Uri(BaseURI + string.Format(ApiURI, PartNo, Kolumna, EncodeText(PartNo) )));
+            // signature covers the part number only. Both are escaped, as Base64 holds '+' and '/'.
+            _webClient.DownloadStringAsync(new Uri(BaseURI + string.Format(ApiURI, Uri.EscapeDataString(PartNo), Kolumna, Uri.EscapeDataString(EncodeText(PartNo)) )));
         }
         void _webClient_DownloadStringCompleted(object sender, System.Net.DownloadStringCompletedEventArgs e)
         {
-            // After an error or an empty body, every field keeps its previous value and only the
-            // event is set.
+            // After an error, an empty body or one that is not the expected JSON, every field
+            // keeps its previous value and only the event is set.
             if (e.Error == null && e.Result != "")
             {
                 JsonPart parSprawdz = new JsonPart();
@@ -126,8 +126,9 @@ namespace PowerFinder
                 }
                 catch (Exception)
                 {
+                    _doneEvent.Set();
+                    return;
                 }
-                // If ReadObject threw, parSprawdz is still the JsonPart constructed above.
                 if (parSprawdz.returnType == "Part")
                 {
                     Wartosc = parSprawdz.wartosc;
@@ -209,9 +210,9 @@ namespace PowerFinder
         public void ThreadPoolCallback(Object threadContext)
         {
             int threadIndex = (int)threadContext;
-            // Same signature scheme as SprawdzStan. Here Klucz is signed and Kolumna is sent as
-            // text.
-            _webClient.DownloadStringAsync(new Uri(baseURI + string.Format(adresSkryptuPHP, Klucz, Kolumna.ToString(), EncodeText(Klucz))));
+            // Same signature scheme and escaping as SprawdzStan. Here Klucz is signed and Kolumna
+            // is sent as text.
+            _webClient.DownloadStringAsync(new Uri(baseURI + string.Format(adresSkryptuPHP, Uri.EscapeDataString(Klucz), Kolumna.ToString(), Uri.EscapeDataString(EncodeText(Klucz)))));
         }
         void _webClient_DownloadStringCompleted(object sender, System.Net.DownloadStringCompletedEventArgs e)
         {

@@ -1,7 +1,8 @@
 // Stand-in for the shop's stock service (GET /PowerFinder/pfdias.php?kod=…&k=…&t=…), which can't be
 // had here. It listens on 127.0.0.1 at the port given on its command line and answers from
 // stany.txt beside it. The program reaches it through http_proxy, so it also takes the proxy form
-// of the request line (GET http://host/PowerFinder/pfdias.php?… HTTP/1.1).
+// of the request line (GET http://host/PowerFinder/pfdias.php?… HTTP/1.1). Query values are decoded
+// as a PHP server decodes them, a plus sign standing for a space.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,7 +61,7 @@ namespace Shop
             {
                 int rowne = para.IndexOf('=');
                 if (rowne > 0)
-                    parametry[para.Substring(0, rowne)] = Uri.UnescapeDataString(para.Substring(rowne + 1));
+                    parametry[para.Substring(0, rowne)] = Uri.UnescapeDataString(para.Substring(rowne + 1).Replace('+', ' '));
             }
             string kod, k, t;
             if (!parametry.TryGetValue("kod", out kod) || !parametry.TryGetValue("k", out k) || !parametry.TryGetValue("t", out t))

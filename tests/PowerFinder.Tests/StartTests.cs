@@ -30,5 +30,21 @@ namespace PowerFinder.Tests
             string[] wBazie = Helper.programGlobalTable.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["turbonoName"]).OrderBy(s => s).ToArray();
             Assert.Equal(wBazie, wSiatce);
         }
+
+        [Fact]
+        public void BezBazyLiczbaRekordowPokazujeBladIDajeZero()
+        {
+            string polaczenie = Helper.turboConn;
+            Helper.turboConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data source=" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".mdb");
+            Katalog.GdyOtwarte("", okno => okno.Close());
+            try
+            {
+                Assert.Equal(0, Helper.LiczbaRekordow());
+            }
+            finally
+            {
+                Helper.turboConn = polaczenie;
+            }
+        }
     }
 }
