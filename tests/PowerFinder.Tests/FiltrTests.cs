@@ -26,13 +26,19 @@ namespace PowerFinder.Tests
         /// </summary>
         private void Wpisz(string kolumna, string tekst, Keys klawisz = Keys.A)
         {
+            TextBox pole = Kliknij(kolumna);
+            pole.Text = tekst;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { new KeyEventArgs(klawisz) });
+        }
+
+        private TextBox Kliknij(string kolumna)
+        {
             System.Drawing.Rectangle naglowek = katalog.Siatka.GetCellDisplayRectangle(katalog.Siatka.Columns[kolumna].Index, -1, false);
             katalog.Mysz(0x0201, naglowek.X + naglowek.Width / 2, naglowek.Y + 10);
             katalog.Mysz(0x0202, naglowek.X + naglowek.Width / 2, naglowek.Y + 10);
             TextBox pole = katalog.Siatka.Controls.OfType<MilaRen.Controls.MyTextBox>().Single();
             Assert.True(pole.Visible);
-            pole.Text = tekst;
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pole, new object[] { new KeyEventArgs(klawisz) });
+            return pole;
         }
 
         private string[] Producenci()
@@ -69,6 +75,22 @@ namespace PowerFinder.Tests
 
             katalog.Pasek("Сбросить фильтр").PerformClick();
             Assert.Equal(6, katalog.Siatka.Rows.Count);
+        }
+
+        [Fact]
+        public void DrugaSiatkaMaWlasneFiltry()
+        {
+            Wpisz("colPRODUCENT", "o");
+            DataGridView druga = new DataGridView { AutoGenerateColumns = false };
+            druga.Columns.Add(new MilaRen.Controls.DataGridViewAutoTextFilterTextBoxColumn { DataPropertyName = "producentName" });
+            druga.DataSource = new BindingSource { DataSource = Helper.programGlobalTable.Copy() };
+            using (Form okno = new Form())
+            {
+                okno.Controls.Add(druga);
+                okno.Show();
+                MilaRen.Controls.DataGridViewAutoTextFilterTextBoxColumn.RemoveFilter(druga);
+                Assert.Equal("o", Kliknij("colPRODUCENT").Text);
+            }
         }
 
         [Fact]

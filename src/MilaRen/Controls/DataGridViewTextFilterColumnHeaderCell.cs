@@ -21,8 +21,9 @@ namespace MilaRen.Controls
 
         private DataGridViewHeaderRowOrder DataGridViewHeaderRowOrderValue;
 
-        //create filter
-        static Dictionary<string, string> filters = new Dictionary<string, string>();
+        //create filter, one for each grid, so grids with the same property names keep their own
+        static System.Runtime.CompilerServices.ConditionalWeakTable<DataGridView, Dictionary<string, string>> filtersOfGrids = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridView, Dictionary<string, string>>();
+        private Dictionary<string, string> filters { get { return filtersOfGrids.GetOrCreateValue(this.DataGridView); } }
         private Color textBoxBackColorValue = Color.Empty;
 
         public Color TextBoxBackColor
@@ -86,19 +87,30 @@ namespace MilaRen.Controls
             return new DataGridViewTextFilterColumnHeaderCell(this);
         }
 
+        //the grid whose events this cell handles
+        private DataGridView handledDataGridView;
+
         protected override void OnDataGridViewChanged()
         {
-            // The cell is detached from its grid when DataGridView is null, and there is nothing
-            // to subscribe to.
-            if (this.DataGridView == null) { return; }
-            HandleDataGridViewEvents();
+            // The old grid's events are let go first. The cell is detached from its grid when
+            // DataGridView is null, and there is nothing to subscribe to.
+            if (this.handledDataGridView != null) { UnhandleDataGridViewEvents(); }
+            if (this.DataGridView != null) { HandleDataGridViewEvents(); }
             base.OnDataGridViewChanged();
         }
 
         private void HandleDataGridViewEvents()
         {
+            this.handledDataGridView = this.DataGridView;
             this.DataGridView.Scroll += DataGridView_Scroll;
             this.DataGridView.MouseDown += DataGridView_MouseDown;
+        }
+
+        private void UnhandleDataGridViewEvents()
+        {
+            this.handledDataGridView.Scroll -= DataGridView_Scroll;
+            this.handledDataGridView.MouseDown -= DataGridView_MouseDown;
+            this.handledDataGridView = null;
         }
 
         /// <summary>
@@ -161,7 +173,7 @@ namespace MilaRen.Controls
 
 
             //clear local variable
-            filters.Clear();
+            filtersOfGrids.GetOrCreateValue(dataGridView).Clear();
 
             //clear bidning source filter
             bindingSource.Filter = null;
@@ -242,10 +254,10 @@ namespace MilaRen.Controls
             }
             
             // The scroll offset is captured before the filter changes and restored after it, so
-            // the grid keeps its horizontal position. If the first shown column is not partly
-            // hidden, the offset is set back to zero.
+            // the grid keeps its horizontal position. If the grid is not scrolled, the offset
+            // stays zero.
             int HorizontalScrollingOffset = 0;
-            if (this.DataGridView.FirstDisplayedScrollingColumnHiddenWidth > 0)
+            if (this.DataGridView.HorizontalScrollingOffset > 0)
             {
                 HorizontalScrollingOffset = this.DataGridView.HorizontalScrollingOffset;
             }
@@ -300,7 +312,6 @@ namespace MilaRen.Controls
                 }
             }
             ShowTextBox(rect);
-            base.OnMouseDown(e);
         }
 
         private void HandleTextBoxEvents()
@@ -492,7 +503,7 @@ namespace MilaRen.Controls
 
             string text = "";
 
-            // The text comes from the shared dictionary, so a column's filter still shows after
+            // The text comes from the grid's dictionary, so a column's filter still shows after
             // its text box is hidden.
             if (filters.ContainsKey(this.OwningColumn.DataPropertyName.ToString()))
             {
@@ -510,13 +521,13 @@ namespace MilaRen.Controls
                 }
                 else
                 {//classical way
-                    SolidBrush sb = new SolidBrush(Color.White);
+                    Brush sb = Brushes.White;
                     graphics.FillRectangle(sb, textboxPosition);
                     graphics.DrawRectangle(SystemPens.ControlText, textboxPosition);
 
                     if (filtered)
                     {
-                        SolidBrush sb1 = new SolidBrush(Color.Black);
+                        Brush sb1 = Brushes.Black;
                         graphics.DrawString(text, font, sb1, textPosition);
                     }
 
