@@ -254,13 +254,8 @@ namespace MilaRen.Controls
             }
             
             // The scroll offset is captured before the filter changes and restored after it, so
-            // the grid keeps its horizontal position. If the grid is not scrolled, the offset
-            // stays zero.
-            int HorizontalScrollingOffset = 0;
-            if (this.DataGridView.HorizontalScrollingOffset > 0)
-            {
-                HorizontalScrollingOffset = this.DataGridView.HorizontalScrollingOffset;
-            }
+            // the grid keeps its horizontal position.
+            int HorizontalScrollingOffset = this.DataGridView.HorizontalScrollingOffset;
 
             kolumnaJestFiltrowana = true;
             bindingSource.Filter = filterParam;
