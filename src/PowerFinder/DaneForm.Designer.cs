@@ -37,21 +37,21 @@ namespace PowerFinder
             this.emailText = new System.Windows.Forms.TextBox();
             this.kontaktText = new System.Windows.Forms.TextBox();
             this.telKontaktText = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.zamknijButton = new System.Windows.Forms.Button();
             System.Windows.Forms.Label nazwa_firmyLabel;
             System.Windows.Forms.Label ulicaLabel;
             System.Windows.Forms.Label kod_pocztowyLabel;
             System.Windows.Forms.Label miastoLabel;
             System.Windows.Forms.Label emailLabel;
-            System.Windows.Forms.Label label1;
-            System.Windows.Forms.Label label2;
+            System.Windows.Forms.Label kontaktLabel;
+            System.Windows.Forms.Label telKontaktLabel;
             nazwa_firmyLabel = new System.Windows.Forms.Label();
             ulicaLabel = new System.Windows.Forms.Label();
             kod_pocztowyLabel = new System.Windows.Forms.Label();
             miastoLabel = new System.Windows.Forms.Label();
             emailLabel = new System.Windows.Forms.Label();
-            label1 = new System.Windows.Forms.Label();
-            label2 = new System.Windows.Forms.Label();
+            kontaktLabel = new System.Windows.Forms.Label();
+            telKontaktLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // nazwa_firmyLabel
@@ -99,23 +99,23 @@ namespace PowerFinder
             emailLabel.TabIndex = 9;
             emailLabel.Text = "Email:";
             // 
-            // label1
+            // kontaktLabel
             // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(19, 163);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(96, 13);
-            label1.TabIndex = 19;
-            label1.Text = "Контактное лицо:";
+            kontaktLabel.AutoSize = true;
+            kontaktLabel.Location = new System.Drawing.Point(19, 163);
+            kontaktLabel.Name = "kontaktLabel";
+            kontaktLabel.Size = new System.Drawing.Size(96, 13);
+            kontaktLabel.TabIndex = 19;
+            kontaktLabel.Text = "Контактное лицо:";
             // 
-            // label2
+            // telKontaktLabel
             // 
-            label2.AutoSize = true;
-            label2.Location = new System.Drawing.Point(19, 189);
-            label2.Name = "label2";
-            label2.Size = new System.Drawing.Size(148, 13);
-            label2.TabIndex = 20;
-            label2.Text = "Телефон контактного лица:";
+            telKontaktLabel.AutoSize = true;
+            telKontaktLabel.Location = new System.Drawing.Point(19, 189);
+            telKontaktLabel.Name = "telKontaktLabel";
+            telKontaktLabel.Size = new System.Drawing.Size(148, 13);
+            telKontaktLabel.TabIndex = 20;
+            telKontaktLabel.Text = "Телефон контактного лица:";
             // 
             // nazwaText
             // 
@@ -166,23 +166,23 @@ namespace PowerFinder
             this.telKontaktText.Size = new System.Drawing.Size(227, 20);
             this.telKontaktText.TabIndex = 19;
             // 
-            // button1
+            // zamknijButton
             // 
-            this.button1.Location = new System.Drawing.Point(349, 216);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "Закрой";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.zamknijButton.Location = new System.Drawing.Point(349, 216);
+            this.zamknijButton.Name = "zamknijButton";
+            this.zamknijButton.Size = new System.Drawing.Size(75, 23);
+            this.zamknijButton.TabIndex = 11;
+            this.zamknijButton.Text = "Закрой";
+            this.zamknijButton.UseVisualStyleBackColor = true;
+            this.zamknijButton.Click += new System.EventHandler(this.zamknijButton_Click);
             // 
             // DaneForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(469, 251);
-            this.Controls.Add(label2);
-            this.Controls.Add(label1);
+            this.Controls.Add(telKontaktLabel);
+            this.Controls.Add(kontaktLabel);
             this.Controls.Add(this.telKontaktText);
             this.Controls.Add(this.kontaktText);
             this.Controls.Add(this.emailText);
@@ -190,7 +190,7 @@ namespace PowerFinder
             this.Controls.Add(this.kodText);
             this.Controls.Add(this.ulicaText);
             this.Controls.Add(this.nazwaText);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.zamknijButton);
             this.Controls.Add(nazwa_firmyLabel);
             this.Controls.Add(ulicaLabel);
             this.Controls.Add(kod_pocztowyLabel);
@@ -217,6 +217,6 @@ namespace PowerFinder
         private System.Windows.Forms.TextBox emailText;
         private System.Windows.Forms.TextBox kontaktText;
         private System.Windows.Forms.TextBox telKontaktText;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button zamknijButton;
     }
 }

@@ -13,7 +13,7 @@ namespace PowerFinder
         /// <summary>
         /// Only this button saves the fields; closing the dialog any other way discards the edits.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void zamknijButton_Click(object sender, EventArgs e)
         {
             PowerFinder.Properties.Settings properties = new PowerFinder.Properties.Settings();
             properties.strKlientNazwa = nazwaText.Text;

@@ -56,7 +56,7 @@ namespace PowerFinder.Tests
             {
                 okno.Controls["nazwaText"].Text = nazwa;
                 okno.Controls["telKontaktText"].Text = "+7 495 000";
-                ((Button)okno.Controls["button1"]).PerformClick();
+                ((Button)okno.Controls["zamknijButton"]).PerformClick();
             });
             dane.PerformClick();
 
