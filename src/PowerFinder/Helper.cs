@@ -91,18 +91,18 @@ namespace PowerFinder
         static Helper()
         {
             //definiowanie koszyka
-            dataColumn1 = new DataColumn();
-            dataColumn1.ColumnName = "Twr_Opis";
-            dataColumn2 = new DataColumn();
-            dataColumn2.ColumnName = "Twr_Wartosc";
-            dataTable1 = new DataTable();
-            dataTable1.TableName = "Table1";
+            opisColumn = new DataColumn();
+            opisColumn.ColumnName = "Twr_Opis";
+            wartoscColumn = new DataColumn();
+            wartoscColumn.ColumnName = "Twr_Wartosc";
+            koszykTable = new DataTable();
+            koszykTable.TableName = "Table1";
             // Both basket columns are left untyped, so they default to string. Any value passed to
             // DoKoszyka is stored as given.
-            dataTable1.Columns.AddRange(new DataColumn[] { dataColumn1, dataColumn2 });
+            koszykTable.Columns.AddRange(new DataColumn[] { opisColumn, wartoscColumn });
 
             ds = new DataSet();
-            ds.Tables.AddRange(new DataTable[] { dataTable1 });
+            ds.Tables.AddRange(new DataTable[] { koszykTable });
             appSettings = new Properties.Settings();
             kontekst = "SAMPLE CO";
             aktualizacjeUrl = @"http://updates.example/PowerFinder/Wersja2/" + kontekst + @"/Updates/";
@@ -129,9 +129,9 @@ namespace PowerFinder
         public static string turboConn = string.Empty;
         private static string filterQuery = string.Empty;
         public static DataSet ds;
-        private static DataTable dataTable1;
-        private static DataColumn dataColumn1;
-        private static DataColumn dataColumn2;
+        private static DataTable koszykTable;
+        private static DataColumn opisColumn;
+        private static DataColumn wartoscColumn;
         private static string kontekst = string.Empty;
         private static string bazaSerwer = string.Empty;
         private static string bazaKlient = string.Empty;
@@ -139,7 +139,7 @@ namespace PowerFinder
         public static DataTable programGlobalTable;
         public static long LiczbaRekordow()
         {
-            long zamiennikNumber = 0;
+            long liczbaRekordow = 0;
             OleDbConnection obcon = new OleDbConnection(Helper.turboConn);
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
             dataAdapter.SelectCommand = new OleDbCommand("SELECT Count(*) from TurboPartsIds", obcon);
@@ -150,14 +150,14 @@ namespace PowerFinder
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString());
-                return zamiennikNumber;
+                return liczbaRekordow;
             }
             // Jet returns Count(*) as a boxed 32-bit integer. It must be unboxed as int before
             // widening, because unboxing straight to long throws InvalidCastException.
-            zamiennikNumber = (int)dataAdapter.SelectCommand.ExecuteScalar();
+            liczbaRekordow = (int)dataAdapter.SelectCommand.ExecuteScalar();
 
             obcon.Close();
-            return zamiennikNumber;
+            return liczbaRekordow;
         }
 
         public static void LoadPFData(string turboConn)
