@@ -105,7 +105,6 @@ namespace PowerFinder
         }
         public void ThreadPoolCallback(Object threadContext)
         {
-            int threadIndex = (int)threadContext;
             // ApiURI placeholders: {0} is the part number, {1} the column, {2} the signature. The
             // signature covers the part number only. Both are escaped, as Base64 holds '+' and '/'.
             _webClient.DownloadStringAsync(new Uri(BaseURI + string.Format(ApiURI, Uri.EscapeDataString(PartNo), Kolumna, Uri.EscapeDataString(EncodeText(PartNo)) )));
@@ -197,7 +196,7 @@ namespace PowerFinder
 
         string baseURI = "http://shop.example";
         string adresSkryptuPHP = "/PowerFinder/pfdias.php?kod={0}&k={1}&t={2}";
-        string doKoszykaTeskt = "Розничная цена без ндс: {0}\nПравая клавиша или добавить в козину";
+        string doKoszykaTekst = "Розничная цена без ндс: {0}\nПравая клавиша или добавить в козину";
         string brakNaStanieTekst = "Нет в наличии.";
 
         public SprawdzanieStanow(System.Threading.ManualResetEvent doneEvent)
@@ -209,7 +208,6 @@ namespace PowerFinder
         }
         public void ThreadPoolCallback(Object threadContext)
         {
-            int threadIndex = (int)threadContext;
             // Same signature scheme and escaping as SprawdzStan. Here Klucz is signed and Kolumna
             // is sent as text.
             _webClient.DownloadStringAsync(new Uri(baseURI + string.Format(adresSkryptuPHP, Uri.EscapeDataString(Klucz), Kolumna.ToString(), Uri.EscapeDataString(EncodeText(Klucz)))));
@@ -226,12 +224,10 @@ namespace PowerFinder
                     parSprawdz = (JsonPart)ser.ReadObject(memoryStream);
                     memoryStream.Close();
                 }
-                catch (Exception exx)
+                catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(exx.ToString());
+                    System.Windows.Forms.MessageBox.Show(ex.ToString());
                 }
-                BindingSource bindsource = Helper.turboBindingSource;
-                object currentRow = bindsource.Current;
                 string nazwaKolumny = string.Empty;
                 // "Part" means in stock and gives a light-green cell with the retail-price
                 // tooltip. Only k values 1–3 map to a column; any other value leaves NazwaKolumny
@@ -255,7 +251,7 @@ namespace PowerFinder
 
                     Kolor = System.Drawing.Color.LightGreen;
                     Wartosc = parSprawdz.wartosc;
-                    ToolTipText = doKoszykaTeskt;
+                    ToolTipText = doKoszykaTekst;
                     NazwaKolumny = nazwaKolumny;
                     Magazyn = parSprawdz.magazyn;
                 }
