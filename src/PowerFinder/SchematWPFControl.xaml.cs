@@ -64,8 +64,8 @@ namespace PowerFinder
             if (Helper.turboBindingSource.Count > 0)
             {
                 Canvas canvasSender = (Canvas)sender;
-                ContextMenu Contxtmnu = canvasSender.ContextMenu;
-                foreach (MenuItem item in Contxtmnu.Items)
+                ContextMenu menu = canvasSender.ContextMenu;
+                foreach (MenuItem item in menu.Items)
                 {
                     if (item.Header as string == "Do koszyka")
                     {
@@ -130,7 +130,7 @@ namespace PowerFinder
             {
                 DataRowView row = Helper.turboBindingSource.Current as DataRowView;
 
-                toolTip.Content = (row.DataView.Table.Columns[nazwaCzesci + "Name"].Caption.ToString() + ": ");
+                toolTip.Content = (row.DataView.Table.Columns[nazwaCzesci + "Name"].Caption + ": ");
                 toolTip.Content += (Helper.PodajWartoscDlaPola(nazwaCzesci + "Name"));
 
                 // Same price rule as the context menu: the price line appears only for a real
@@ -154,7 +154,7 @@ namespace PowerFinder
         {
             DataRowView row = Helper.turboBindingSource.Current as DataRowView;
             // The cart entry reads "Caption - name", e.g. "A - B"; the price goes as its raw text.
-            Helper.DoKoszyka(row.DataView.Table.Columns[wskazywanyTowar + "Name"].Caption.ToString() + " - " + row[wskazywanyTowar + "Name"].ToString(), row[wskazywanyTowar + "Cena"].ToString());
+            Helper.DoKoszyka(row.DataView.Table.Columns[wskazywanyTowar + "Name"].Caption + " - " + row[wskazywanyTowar + "Name"].ToString(), row[wskazywanyTowar + "Cena"].ToString());
         }
 
         private void moveTop_Click(object sender, RoutedEventArgs e)
@@ -167,13 +167,13 @@ namespace PowerFinder
             Helper.turboBindingSource.MoveNext();
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void szczegolyBtn_Click(object sender, RoutedEventArgs e)
         {
             try
             {
                 // The PDF path is relative to the application folder. A missing file or failed
                 // start shows the error box.
-                System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath.ToString() + "\\Extra\\Garrett VNT.pdf");
+                System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\Extra\\Garrett VNT.pdf");
             }
             catch
             {
