@@ -187,7 +187,7 @@ namespace MilaRen.Controls
             {
                 if (filters.ContainsKey(this.OwningColumn.DataPropertyName))
                 {
-                    textBox.Text = filters[this.OwningColumn.DataPropertyName.ToString()];
+                    textBox.Text = filters[this.OwningColumn.DataPropertyName];
                 }
             }
         }
@@ -214,13 +214,13 @@ namespace MilaRen.Controls
             //add filter to collection
             string dataFilterExpression = textBox.Text;
 
-            if (filters.ContainsKey(this.OwningColumn.DataPropertyName.ToString()))
+            if (filters.ContainsKey(this.OwningColumn.DataPropertyName))
             {
-                filters[this.OwningColumn.DataPropertyName.ToString()] = dataFilterExpression;
+                filters[this.OwningColumn.DataPropertyName] = dataFilterExpression;
             }
             else
             {
-                filters.Add(this.OwningColumn.DataPropertyName.ToString(), dataFilterExpression);
+                filters.Add(this.OwningColumn.DataPropertyName, dataFilterExpression);
             }
 
             
@@ -255,12 +255,12 @@ namespace MilaRen.Controls
             
             // The scroll offset is captured before the filter changes and restored after it, so
             // the grid keeps its horizontal position.
-            int HorizontalScrollingOffset = this.DataGridView.HorizontalScrollingOffset;
+            int horizontalScrollingOffset = this.DataGridView.HorizontalScrollingOffset;
 
             kolumnaJestFiltrowana = true;
             bindingSource.Filter = filterParam;
             aktualnyFiltrKolumny = dataFilterExpression;
-            this.DataGridView.HorizontalScrollingOffset = HorizontalScrollingOffset;
+            this.DataGridView.HorizontalScrollingOffset = horizontalScrollingOffset;
 
         }
 
@@ -500,9 +500,9 @@ namespace MilaRen.Controls
 
             // The text comes from the grid's dictionary, so a column's filter still shows after
             // its text box is hidden.
-            if (filters.ContainsKey(this.OwningColumn.DataPropertyName.ToString()))
+            if (filters.ContainsKey(this.OwningColumn.DataPropertyName))
             {
-                text = filters[this.OwningColumn.DataPropertyName.ToString()];
+                text = filters[this.OwningColumn.DataPropertyName];
             }
 
             //for textBox
@@ -516,14 +516,12 @@ namespace MilaRen.Controls
                 }
                 else
                 {//classical way
-                    Brush sb = Brushes.White;
-                    graphics.FillRectangle(sb, textboxPosition);
+                    graphics.FillRectangle(Brushes.White, textboxPosition);
                     graphics.DrawRectangle(SystemPens.ControlText, textboxPosition);
 
                     if (filtered)
                     {
-                        Brush sb1 = Brushes.Black;
-                        graphics.DrawString(text, font, sb1, textPosition);
+                        graphics.DrawString(text, font, Brushes.Black, textPosition);
                     }
 
                 }
